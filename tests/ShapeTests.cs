@@ -69,4 +69,16 @@ public class ShapeTests
 		Assert.Equal(0, button.GetPixel(9, 30).A);
 		Assert.True(highlight.GetPixel(30, 12).A < highlight.GetPixel(30, 48).A && highlight.GetPixel(30, 48).A < highlight.GetPixel(10, 30).A);
 	}
+
+	[Fact]
+	public void MoveSpinAndGrowAPath()
+	{
+		GraphicsPath path = AutoShape.Rectangle(new Rectangle(10, 10, 20, 10));
+		ShapeUtility.Move(path, 5, -3);
+		AssertBounds(new RectangleF(15, 7, 20, 10), path);
+		ShapeUtility.Spin(path, 90);
+		AssertBounds(new RectangleF(20, 2, 10, 20), path);
+		ShapeUtility.Grow(path, 2);
+		AssertBounds(new RectangleF(15, -8, 20, 40), path);
+	}
 }

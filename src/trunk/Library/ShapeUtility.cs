@@ -34,7 +34,7 @@ public class ShapeUtility
         float dx = c1.X - c0.X;
         float dy = c1.Y - c0.Y;
         Matrix m2 = new Matrix();
-        m2.Translate(dx, dy);
+        m2.Translate(-dx, -dy);
         p.Transform(m2);
     }
 }
