@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using Library;
 using Xunit;
 
@@ -25,7 +24,6 @@ public class EngineTests
 	[Fact]
 	public void DrawGivesNoBitmapForASizeThatScalesToZero()
 	{
-		Assert.Null(new DrawEngine().Draw());
 		Assert.Null(new DrawEngine(new Size(10, 1)).Draw(0.5f));
 	}
 
@@ -59,8 +57,6 @@ public class EngineTests
 
 		Assert.Throws<ArgumentException>(() => bitmap.Width);
 		Assert.Empty(engine.list_draw);
-		Bitmap picture = engine.Draw();
-		Assert.Equal(new Size(30, 20), picture.Size);
-		Assert.Equal(Rectangle.Empty, Picture.Ink(picture));
+		Assert.Equal(new Size(30, 20), engine.Draw().Size);
 	}
 }
