@@ -65,26 +65,26 @@ public class DrawEngine
 	
 	public Bitmap Draw(float the_scale)
 	{
-		Bitmap arScheme = null;
+		Bitmap draw_bitmap = null;
 		
 		int draw_width = (int)(the_size.Width * the_scale);
 		int draw_height = (int)(the_size.Height * the_scale);
 		if ((draw_width > 0) && (draw_height > 0))
 		{
-			arScheme = new Bitmap(draw_width, draw_height);
-			Graphics arGraph = Graphics.FromImage(arScheme);
-			arGraph.SmoothingMode = SmoothingMode.AntiAlias;
-			arGraph.InterpolationMode = InterpolationMode.HighQualityBilinear;
-			arGraph.TextRenderingHint = TextRenderingHint.AntiAlias;
+			draw_bitmap = new Bitmap(draw_width, draw_height);
+			Graphics draw_graphics = Graphics.FromImage(draw_bitmap);
+			draw_graphics.SmoothingMode = SmoothingMode.AntiAlias;
+			draw_graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
+			draw_graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 			
 			int n = list_draw.Count;
 			for (int i = 0; i < n; i++)
-				((DrawObject)list_draw[i]).Draw(the_scale, arGraph);
+				((DrawObject)list_draw[i]).Draw(the_scale, draw_graphics);
 
-			arGraph.Dispose();
+			draw_graphics.Dispose();
 		}
 		
-		return arScheme;
+		return draw_bitmap;
 	}
 }
 }

@@ -84,17 +84,17 @@ public class DrawText : DrawObject
 			float font_size_scaled = this.font_size * the_scale;
 			Font fontDraw = new Font(this.font_name, font_size_scaled, this.font_style, GraphicsUnit.Pixel, 0);
 			
-			Size fontSize = the_graphics.MeasureString(the_text, fontDraw, 0, StringFormat.GenericTypographic).ToSize();
+			Size textSize = the_graphics.MeasureString(the_text, fontDraw, 0, StringFormat.GenericTypographic).ToSize();
 			
 			int posX = draw_pos_scaled.X;
 			int posY = draw_pos_scaled.Y;
 			switch (x_align)
 			{
 				case EngineXAlign.Center:
-					posX -= fontSize.Width / 2;
+					posX -= textSize.Width / 2;
 					break;
 				case EngineXAlign.Right:
-					posX -= fontSize.Width;
+					posX -= textSize.Width;
 					break;
 				case EngineXAlign.Left:
 					break;
@@ -104,10 +104,10 @@ public class DrawText : DrawObject
 			switch (y_align)
 			{
 				case EngineYAlign.Center:
-					posY -= fontSize.Height / 2;
+					posY -= textSize.Height / 2;
 					break;
 				case EngineYAlign.Bottom:
-					posY -= fontSize.Height;
+					posY -= textSize.Height;
 					break;
 				case EngineYAlign.Top:
 					break;
@@ -117,12 +117,12 @@ public class DrawText : DrawObject
 			
 			if (do_shadow)
 			{
-				int ss = Math.Min(3, Math.Max(1, (int)(fontDraw.GetHeight() * 0.10f)));
+				int offset = Math.Min(3, Math.Max(1, (int)(fontDraw.GetHeight() * 0.10f)));
 				
 				Brush brushShadow = new SolidBrush(Color.FromArgb(40, Color.Black));
-				the_graphics.DrawString(the_text, fontDraw, brushShadow, posX + ss + 1, posY + ss + 1, StringFormat.GenericTypographic);
-				the_graphics.DrawString(the_text, fontDraw, brushShadow, posX + ss + 0, posY + ss + 0, StringFormat.GenericTypographic);
-				the_graphics.DrawString(the_text, fontDraw, brushShadow, posX + ss - 1, posY + ss - 1, StringFormat.GenericTypographic);
+				the_graphics.DrawString(the_text, fontDraw, brushShadow, posX + offset + 1, posY + offset + 1, StringFormat.GenericTypographic);
+				the_graphics.DrawString(the_text, fontDraw, brushShadow, posX + offset + 0, posY + offset + 0, StringFormat.GenericTypographic);
+				the_graphics.DrawString(the_text, fontDraw, brushShadow, posX + offset - 1, posY + offset - 1, StringFormat.GenericTypographic);
 				brushShadow.Dispose();
 			}
 			
